@@ -44,9 +44,9 @@ namespace DeadAccounts
         public static string[] getMonthAndYear(string dateFromFile)
         {
             string[] temp = new string[2];
-            // Each match is a digit plus any one following character, so "0819.dbf" gives "08" and
-            // "19", and "ab5.dbf" gives "5." with no second match.
-            Regex dateFromFileBody = new Regex(@"\d.");
+            // Each match is a pair of digits, so "0819.dbf" gives "08" and
+            // "19", and "ab5.dbf" gives no match.
+            Regex dateFromFileBody = new Regex(@"\d\d");
             MatchCollection CollectionDate = dateFromFileBody.Matches(dateFromFile);
             int i = 0;
             try

@@ -36,7 +36,7 @@ namespace DeadAccounts
         public void OddNamesFollowTheCommentedRules()
         {
             Assert.Equal("a", OperationsWithFiles.getFileNameBody("a.b.dbf"));
-            Assert.Equal(new string[] { "5.", null }, OperationsWithFiles.getMonthAndYear("ab5.dbf"));
+            Assert.Equal(new string[] { null, null }, OperationsWithFiles.getMonthAndYear("ab5.dbf"));
             Assert.Equal(new string[] { "", "" }, OperationsWithFiles.getMonthAndYear("010203.dbf"));
         }
     }
